@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -9,13 +11,25 @@ namespace VelteNix
 		string text;
 		string [] lines;
 
-		public ClipboardParser (){}
+		/// <summary>
+		/// Reads the clipboard's text on an STA thread, which Windows needs and Mono accepts, since
+		/// the parser is made on the search's background worker.
+		/// </summary>
+		public ClipboardParser ()
+		{
+			Thread sta = new Thread(delegate() { text = Clipboard.GetText(); });
+			sta.SetApartmentState(ApartmentState.STA);
+			sta.Start();
+			sta.Join();
+			lines = text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+		}
 
 		#region IFileParser Members
 
 		public void Grep(ref Regex RegularExpression, ref List<IResultInfo> lLines, GrepDelegate GrepD)
 		{
-			lLines.Add(new ErrorInfo("Clipboard","Clipboard functionality not available yet!"));
+			LinkedList<string> llines = new LinkedList<string>(lines);
+			GrepD(ref RegularExpression, "Clipboard", ref lLines, ref llines);
 		}
 		#endregion
     }
