@@ -112,10 +112,9 @@ namespace VelteNix
         {
             using (FolderBrowserDialog fbd = new FolderBrowserDialog())
             {
-                fbd.ShowDialog();
-                // If the folder dialog is cancelled, SelectedPath may be empty and the path box is
-                // overwritten anyway.
-                this.txtPath.Text = fbd.SelectedPath;
+                // Only a folder confirmed with OK replaces the path box; Cancel keeps it.
+                if (fbd.ShowDialog() == DialogResult.OK)
+                    this.txtPath.Text = fbd.SelectedPath;
             }
         }
 
