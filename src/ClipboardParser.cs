@@ -22,6 +22,8 @@ namespace VelteNix
 			sta.Start();
 			sta.Join();
 			lines = text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+			// As in a file read line by line, a closing line break starts no further line.
+			if (lines[lines.Length - 1] == "") Array.Resize(ref lines, lines.Length - 1);
 		}
 
 		#region IFileParser Members

@@ -109,7 +109,7 @@ namespace VelteNix.Tests
         [Fact]
         public void ClipboardIsSearchedAsCb()
         {
-            Thread set = new Thread(() => Clipboard.SetText("a needle\r\nhay\r\nneedle again"));
+            Thread set = new Thread(() => Clipboard.SetText("a needle\r\nhay\r\nneedle again\r\n"));
             set.SetApartmentState(ApartmentState.STA);
             set.Start();
             set.Join();
@@ -117,6 +117,9 @@ namespace VelteNix.Tests
 
             Assert.Equal(new[] { "Clipboard : 1 : a needle", "Clipboard : 3 : needle again" }, Texts(Ui.Search(dl)));
             Assert.Equal("Clipboard", dl.TopPath);
+
+            DirectoryList invertCount = new DirectoryList(new Regex("needle"), "cb", "*.*", false, true, true, false);
+            Assert.Equal(new[] { "Clipboard : Line Count : 1" }, Texts(Ui.Search(invertCount)));
         }
     }
 }
