@@ -59,7 +59,7 @@ namespace VelteNix
                 // pattern, and recursion is turned off so only that file is read.
                 if (File.Exists(path))
                 {
-                    rfp = new Regex(di.Name, RegexOptions.Compiled);
+                    rfp = new Regex(Regex.Escape(di.Name), RegexOptions.Compiled);
                     pattern = di.Name;
                     di = di.Parent;
                     ignorepattern = true;
@@ -128,6 +128,9 @@ namespace VelteNix
             if (this.bclipboard) this.bw.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bw_DoWorkClip);
             else this.bw.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bw_DoWork);
             this.bw.WorkerSupportsCancellation = true;
+            // Set before the worker runs so a poll right after this call does not see the search
+            // as finished.
+            this.searching = true;
             this.bw.RunWorkerAsync();
         }
 

@@ -29,9 +29,10 @@ namespace VelteNix
         private void PopulateList()
         {
             lines = new LinkedList<string>();
+            FileStream fs = null;
             try
             {
-                FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader sr = new StreamReader(fs);
                 while (!sr.EndOfStream)
                 {
@@ -51,6 +52,11 @@ namespace VelteNix
                 fs.Close();
             }
             catch { }
+            finally
+            {
+                // A failure part way through the file still releases it.
+                if (fs != null) fs.Close();
+            }
         }
 
     }

@@ -38,11 +38,12 @@ namespace VelteNix
             lines = new LinkedList<string>();            //Create the list to add each line to
             // Any read failure (missing file, no access) is swallowed, leaving an empty list so
             // that file simply yields no matches.
+            FileStream theFile = null;
             try
             {
                 // FileShare.ReadWrite lets files that another program holds open for writing still
                 // be read.
-                FileStream theFile = new FileStream(filename, FileMode.Open,
+                theFile = new FileStream(filename, FileMode.Open,
                     FileAccess.Read, FileShare.ReadWrite);                  //Declare the filestream using filepath
                 StreamReader sReader = new StreamReader(theFile);
                 while (sReader.EndOfStream == false)
@@ -56,6 +57,11 @@ namespace VelteNix
             }
             catch
             {
+            }
+            finally
+            {
+                // A failure part way through the file still releases it.
+                if (theFile != null) theFile.Close();
             }
         }
     }

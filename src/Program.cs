@@ -177,8 +177,20 @@ namespace VelteNix
             if (IgnoreCase)
                 options = options | RegexOptions.IgnoreCase;
 
+            Regex re;
+            try
+            {
+                re = new Regex(RegexString, options);
+            }
+            catch (ArgumentException e)
+            {
+                // An invalid expression from the command line is reported as the dialog does, and
+                // nothing is searched.
+                MessageBox.Show("Invalid Regular Expression: " + e.Message);
+                return;
+            }
             DirectoryList dl = new DirectoryList(
-                new Regex(RegexString, options), Path, FilePattern, DoRecurse, CaseSensitive, 
+                re, Path, FilePattern, DoRecurse, CaseSensitive, 
                 DoClipboard, OptionP);
 
             Application.Run(new OutPutForm(dl));

@@ -74,7 +74,7 @@ namespace VelteNix
         private void btnOK_Click(object sender, EventArgs e)
         {
             // The expression is compiled once here only to catch syntax errors before any search
-            // starts; Retry keeps the dialog open.
+            // starts; Retry closes the dialog and Program.Main shows it again.
             if (ValidateRegex())
             {
                 GenerateArgsList();

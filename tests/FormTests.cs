@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -62,6 +63,34 @@ namespace VelteNix.Tests
                     Assert.Null(input.Args);
                 }
             }
+        }
+
+        [Fact]
+        public void InvalidExpressionOnTheCommandLineIsReportedAndNothingIsSearched()
+        {
+            string file = Path.Combine(Ui.MakeFolder(), "a.txt");
+            Exception failure = null;
+            // Two boxes echo the arguments, the third reports the expression.
+            Thread closer = new Thread(() => {
+                try
+                {
+                    Form box = null;
+                    for (int x = 0; x < 3; x++)
+                    {
+                        box = Ui.WaitFor<Form>("MessageBoxForm", box);
+                        box.Invoke(new MethodInvoker(box.Close));
+                    }
+                }
+                catch (Exception e) { failure = e; }
+            });
+            closer.IsBackground = true;
+            closer.Start();
+            typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new[] { "(", file } });
+            closer.Join();
+
+            Assert.Null(failure);
+            Assert.Empty(Application.OpenForms.OfType<OutPutForm>());
         }
 
         [Fact]

@@ -82,6 +82,11 @@ namespace VelteNix.Tests
             Assert.Equal(new[] { dir + "/a.txt : 1 : hello world", dir + "/a.txt : 3 : HELLO again" },
                 Texts(Ui.Search(dl)));
             Assert.Equal(1u, dl.FilesSearched);
+
+            // The file's own name is taken literally, not as a regular expression.
+            File.Copy(Path.Combine(dir, "a.txt"), Path.Combine(dir, "a(.txt"));
+            DirectoryList literal = new DirectoryList(Hello, Path.Combine(dir, "a(.txt"), "*.*", false, false, false, false);
+            Assert.Equal(new[] { dir + "/a(.txt : 1 : hello world" }, Texts(Ui.Search(literal)));
         }
 
         [Fact]
