@@ -68,9 +68,9 @@ namespace VelteNix
 				PathAssigned = false, 
 				DoRecurse = false, 
 				IgnoreCase = false,
-				CaseSensitive = false,
-				DoClipboard = false,
-				OptionP = false;
+				CountOnly = false,
+				Invert = false,
+				FilePatternRegex = false;
 
 			// Flags may appear anywhere. The first non-flag is the pattern, the second the path,
 			// and every later one overwrites the file pattern, so "foo C:\src *.cs *.txt" searches
@@ -90,13 +90,13 @@ namespace VelteNix
                         DoRecurse = true;
                         continue;
                     case "-c":
-                        CaseSensitive = true;
+                        CountOnly = true;
                         continue;
 					case "-v":
-						DoClipboard = true;
+						Invert = true;
 						continue;
 					case "-p":
-						OptionP = true;
+						FilePatternRegex = true;
 						continue;
                     case "-i":
                         IgnoreCase = true;
@@ -190,8 +190,8 @@ namespace VelteNix
                 return;
             }
             DirectoryList dl = new DirectoryList(
-                re, Path, FilePattern, DoRecurse, CaseSensitive, 
-                DoClipboard, OptionP);
+                re, Path, FilePattern, DoRecurse, CountOnly, 
+                Invert, FilePatternRegex);
 
             Application.Run(new OutPutForm(dl));
         }
