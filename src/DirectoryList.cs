@@ -15,10 +15,9 @@ namespace VelteNix
         string pattern;
         bool sub;
         bool searching;
-        uint filess;
+        uint filesSearched;
         bool ignorepattern;
         bool bclipboard;
-        OutPutForm opf;
         List<IResultInfo> lines;
         System.ComponentModel.BackgroundWorker bw;
         string currfile;
@@ -28,7 +27,7 @@ namespace VelteNix
         {
             get
             {
-                return this.filess;
+                return this.filesSearched;
             }
         }
         public string RegexText
@@ -79,7 +78,7 @@ namespace VelteNix
             }
             // Count mode takes precedence; Invert only picks between the plain and inverse version
             // of that mode.
-            if (CountOnly && Invert != false)
+            if (CountOnly && Invert)
             {
                 this.GrepDel = new VelteNix.GrepDelegate(GrepFunctions.InverseCountInfoGrep);
             }
@@ -196,7 +195,7 @@ namespace VelteNix
             IFileParser ifp = FileParserFactory.CreateFileParser(ref fi);
             this.currfile = "Clipboard";
             ifp.Grep(ref this.re, ref this.lines, this.GrepDel);
-            this.filess = 1;
+            this.filesSearched = 1;
             this.searching = false;
             MessageBox.Show("Finished Searching!");
         }
@@ -229,7 +228,7 @@ namespace VelteNix
                             IFileParser ifp = FileParserFactory.CreateFileParser(ref tfi[x]);
                             this.currfile = tfi[x].FullName;
                             ifp.Grep(ref this.re, ref this.lines, this.GrepDel);
-                            filess++;
+                            filesSearched++;
                         }
                     }
                 }
