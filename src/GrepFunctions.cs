@@ -21,13 +21,11 @@ namespace VelteNix
                 {
                     if (Path.GetExtension(filename).ToLower() == ".doc")
                     {
-                        IResultInfo levi = new DocLineInfo(filename, line);
-                        lLines.Add(levi);
+                        lLines.Add(new DocLineInfo(filename, line));
                     }
                     else
                     {
-                        IResultInfo livi = new LineInfo(filename, linecount, line);
-                        lLines.Add(livi);                    
+                        lLines.Add(new LineInfo(filename, linecount, line));
                     }
                 }
             }
@@ -46,13 +44,11 @@ namespace VelteNix
                 {
                     if (Path.GetExtension(filename).ToLower() == ".doc")
                     {
-                        IResultInfo levi = new DocLineInfo(filename, line);
-                        lLines.Add(levi);
+                        lLines.Add(new DocLineInfo(filename, line));
                     }
                     else
                     {
-                        IResultInfo livi = new LineInfo(filename, linecount, line);
-                        lLines.Add(livi);                    
+                        lLines.Add(new LineInfo(filename, linecount, line));
                     }
                 }
             }
@@ -74,8 +70,7 @@ namespace VelteNix
             }
             if (matches > 0)
             {
-                IResultInfo cout = new CountInfo(filename, matches);
-                lLines.Add(cout);
+                lLines.Add(new CountInfo(filename, matches));
             }
         }
 
@@ -94,8 +89,7 @@ namespace VelteNix
             }
             if (matches > 0)
             {
-                IResultInfo cout = new CountInfo(filename, matches);
-                lLines.Add(cout);
+                lLines.Add(new CountInfo(filename, matches));
             }
         }
 

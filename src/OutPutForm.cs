@@ -90,7 +90,7 @@ namespace VelteNix
                     // With nothing selected, SelectedIndex is -1 and the indexer throws; the catch
                     // below turns that into a message box.
                     IResultInfo rif = (IResultInfo)lbResults.Items[lbResults.SelectedIndex];
-                    Process.Start(@rif.Path);
+                    Process.Start(rif.Path);
                 }
             }
             catch (Exception err)
@@ -108,7 +108,7 @@ namespace VelteNix
 
         private void lbResults_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
                 lbResults_DoubleClick(sender, e);
         }
     }

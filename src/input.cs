@@ -91,7 +91,7 @@ namespace VelteNix
             {
                 try
                 {
-                    Regex x = new Regex(this.txtRegex.Text);
+                    new Regex(this.txtRegex.Text);
                     ret = true;
                 }
                 catch (Exception err)
