@@ -40,10 +40,9 @@ namespace VelteNix
                     // ends the loop.
                     if (sr.Peek() > 0 && sr.Peek() < 256)
                     {
-                        string tmp = sr.ReadLine();
                         // Embedded NUL characters are stripped so binary-looking content still
                         // matches as text.
-                        lines.AddLast(tmp.Replace("\0", ""));
+                        lines.AddLast(sr.ReadLine().Replace("\0", ""));
                     }
                     else
                         sr.Read();
