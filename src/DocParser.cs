@@ -48,12 +48,11 @@ namespace VelteNix
                         sr.Read();
                 }
                 sr.Close();
-                fs.Close();
             }
             catch { }
             finally
             {
-                // A failure part way through the file still releases it.
+                // Closes the file, also after a failure part way through it.
                 if (fs != null) fs.Close();
             }
         }

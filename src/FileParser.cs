@@ -52,15 +52,14 @@ namespace VelteNix
                     // bytes still gives matchable text.
                     lines.AddLast(sReader.ReadLine().Replace("\0", ""));                          //Read line and add it to the list
                 }
-                sReader.Close();
-                theFile.Close();                                    //Close the file and the stream
+                sReader.Close();                                    //Close the reader; the finally block closes the file
             }
             catch
             {
             }
             finally
             {
-                // A failure part way through the file still releases it.
+                // Closes the file, also after a failure part way through it.
                 if (theFile != null) theFile.Close();
             }
         }
